@@ -8,6 +8,7 @@ namespace ScreenDumper.My
         public MyApplication()
         {
             SaveMySettingsOnExit = true;
+            Log.DefaultFileLogWriter.AutoFlush = true;
         }
 
         protected override void OnCreateMainForm()
