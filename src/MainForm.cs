@@ -61,9 +61,13 @@ namespace ScreenDumper
                 {
                     graphics.CopyFromScreen(bounds.Location, Point.Empty, bounds.Size);
                 }
-                string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop),
-                    DateTime.Now.ToString("yyyy-MM-dd HH.mm.ss", CultureInfo.InvariantCulture) + ".png");
-                if (!MySettings.Default.AutomaticFileName)
+                string file;
+                if (MySettings.Default.AutomaticFileName)
+                {
+                    file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop),
+                        DateTime.Now.ToString("yyyy-MM-dd HH.mm.ss", CultureInfo.InvariantCulture) + ".png");
+                }
+                else
                 {
                     using (SaveFileDialog dialog = new SaveFileDialog())
                     {
