@@ -5,7 +5,6 @@ namespace ScreenDumper.My
     using System.ComponentModel;
     using System.Configuration;
     using System.Diagnostics;
-    using System.Runtime.CompilerServices;
     using System.Threading;
     using Microsoft.VisualBasic.ApplicationServices;
     using Microsoft.VisualBasic.CompilerServices;
@@ -16,7 +15,7 @@ namespace ScreenDumper.My
         #region Default instance
         private static bool addedHandler;
         private static MySettings defaultInstance = (MySettings) SettingsBase.Synchronized(new MySettings());
-        private static object addedHandlerLockObject = RuntimeHelpers.GetObjectValue(new object());
+        private static object addedHandlerLockObject = new object();
 
         public MySettings()
         {
