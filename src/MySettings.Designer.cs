@@ -5,7 +5,6 @@ namespace ScreenDumper.My
     using System.ComponentModel;
     using System.Configuration;
     using System.Diagnostics;
-    using System.Threading;
     using Microsoft.VisualBasic.ApplicationServices;
     using Microsoft.VisualBasic.CompilerServices;
 
@@ -36,19 +35,13 @@ namespace ScreenDumper.My
             {
                 if (!addedHandler)
                 {
-                    object obj;
-                    Monitor.Enter(obj = addedHandlerLockObject);
-                    try
+                    lock (addedHandlerLockObject)
                     {
                         if (!addedHandler)
                         {
                             MyProject.Application.Shutdown += new ShutdownEventHandler(AutoSaveSettings);
                             addedHandler = true;
                         }
-                    }
-                    finally
-                    {
-                        Monitor.Exit(obj);
                     }
                 }
                 return defaultInstance;
